@@ -55,7 +55,7 @@ public class MenuWheels : MonoBehaviour
     {
         // Eases along the shorter arc by speed × deltaTime each frame. Within 0.01 it snaps to the
         // exact target and stops rotating until the next change.
-        if (Vector3.Distance(transform.eulerAngles, targetRotation) > 0.01f)
+        if (Mathf.Abs(Mathf.DeltaAngle(transform.eulerAngles.z, targetRotation.z)) > 0.01f)
         {
             float intermediate = Mathf.LerpAngle(transform.eulerAngles.z, targetRotation.z, Time.deltaTime * speed);
             transform.eulerAngles = new Vector3(0, 0, intermediate);

@@ -6,9 +6,6 @@ namespace UnityEngine
 {
     public record struct Vector3(float x, float y, float z)
     {
-        public static float Distance(Vector3 a, Vector3 b) =>
-            MathF.Sqrt((a.x - b.x) * (a.x - b.x) + (a.y - b.y) * (a.y - b.y) + (a.z - b.z) * (a.z - b.z));
-
         public override string ToString() => $"({x}, {y}, {z})";
     }
 
