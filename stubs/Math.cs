@@ -28,7 +28,7 @@ namespace UnityEngine
     {
         public static float Abs(float f) => Math.Abs(f);
 
-        public static float Repeat(float t, float length)
+        internal static float Repeat(float t, float length)
         {
             float r = t - MathF.Floor(t / length) * length;
             return r >= length ? 0 : r;

@@ -69,7 +69,7 @@ namespace UnityEngine
             string guid = Regex.Match(reference, @"guid: *(\w+)").Groups[1].Value;
             string meta = Directory.EnumerateFiles(folder, "*.png.meta", SearchOption.AllDirectories)
                 .FirstOrDefault(m => Regex.IsMatch(File.ReadAllText(m), @"^guid: *" + guid + @"\s*$", RegexOptions.Multiline));
-            return meta == null || guid == "" ? null : LoadSprite(meta[..^".meta".Length]);
+            return meta == null ? null : LoadSprite(meta[..^".meta".Length]);
         }
     }
 }
