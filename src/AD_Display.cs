@@ -51,9 +51,9 @@ public class AD_Display : MonoBehaviour
     /// </summary>
     public void ChangeDesc(AttributeEnums.Element element)
     {
-        // If the element matches no branch, such as None, this blank instance is what SetDisplay
+        // If the element matches no branch, such as None, a blank instance is what SetDisplay
         // shows.
-        AbilityDesc ad = AbilityDesc.CreateInstance<AbilityDesc>();
+        AbilityDesc ad = null;
 
         if (element == AttributeEnums.Element.Fire) { ad = AbilityDescLoad.Fire_AD; }
         else if (element == AttributeEnums.Element.Water) { ad = AbilityDescLoad.Water_AD; }
@@ -61,6 +61,7 @@ public class AD_Display : MonoBehaviour
         else if (element == AttributeEnums.Element.Earth) { ad = AbilityDescLoad.Earth_AD; }
         else if (element == AttributeEnums.Element.Light) { ad = AbilityDescLoad.Light_AD; }
         else if (element == AttributeEnums.Element.Dark) { ad = AbilityDescLoad.Dark_AD; }
+        else { ad = AbilityDesc.CreateInstance<AbilityDesc>(); }
 
         SetDisplay(ad);
     }
@@ -70,11 +71,12 @@ public class AD_Display : MonoBehaviour
         // Element panels ignore career events so they keep the element text.
         if (isElement == true) { return; }
 
-        AbilityDesc ad = AbilityDesc.CreateInstance<AbilityDesc>();
+        AbilityDesc ad = null;
         if (career == AttributeEnums.Career.Knight) { ad = AbilityDescLoad.Knight_AD; }
         else if (career == AttributeEnums.Career.Mage) { ad = AbilityDescLoad.Mage_AD; }
         else if (career == AttributeEnums.Career.Hunter) { ad = AbilityDescLoad.Hunter_AD; }
         else if (career == AttributeEnums.Career.Rogue) { ad = AbilityDescLoad.Rogue_AD; }
+        else { ad = AbilityDesc.CreateInstance<AbilityDesc>(); }
         SetDisplay(ad);
     }
 
