@@ -53,7 +53,7 @@ public class AD_Display : MonoBehaviour
     {
         // If the element matches no branch, such as None, a blank instance is what SetDisplay
         // shows.
-        AbilityDesc ad = null;
+        AbilityDesc ad;
 
         if (element == AttributeEnums.Element.Fire) { ad = AbilityDescLoad.Fire_AD; }
         else if (element == AttributeEnums.Element.Water) { ad = AbilityDescLoad.Water_AD; }
@@ -71,7 +71,7 @@ public class AD_Display : MonoBehaviour
         // Element panels ignore career events so they keep the element text.
         if (isElement == true) { return; }
 
-        AbilityDesc ad = null;
+        AbilityDesc ad;
         if (career == AttributeEnums.Career.Knight) { ad = AbilityDescLoad.Knight_AD; }
         else if (career == AttributeEnums.Career.Mage) { ad = AbilityDescLoad.Mage_AD; }
         else if (career == AttributeEnums.Career.Hunter) { ad = AbilityDescLoad.Hunter_AD; }
